@@ -38,6 +38,19 @@ namespace ElviDor
             Close();
         }
 
+        private void lblSave_Click(object sender, EventArgs e)
+        {
+            if (IsExsits)
+            {
+                new JFT_Note().Update(ExamID, txtNotes.Text);
+            }
+            else
+            {
+                new JFT_Note().Add(ExamID, txtNotes.Text);
+                IsExsits = true;
+            }
+        }
+
         private void BijiFrm_Load(object sender, EventArgs e)
         {
 

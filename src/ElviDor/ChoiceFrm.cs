@@ -639,7 +639,7 @@ namespace ElviDor
             // CreateImage is called here to find the current card's ResID. It also repaints the
             // grid.
             BtnCard btn1 = CreateImage(serial.ToString());
-            new BijiFrame(btn1.Tag.ToString()).ShowDialog();
+            new BijiFrm(btn1.Tag.ToString()).ShowDialog();
         }
         /// <summary>
         /// 显示“解释/賛解”窗口

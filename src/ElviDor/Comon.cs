@@ -17,7 +17,7 @@ namespace ElviDor
         public static string ExamNumber;
         public static int TestTimeleft;
         public static string operFile;
-        public static string Volume = System.AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1);
+        public static string Volume = Path.GetPathRoot(System.AppDomain.CurrentDomain.BaseDirectory).TrimEnd('\\', '/');
         public static List<TiMuInfo> UserAnswer = null;//用户答案
         public static List<TiMuInfo> TestAnswer = null;//试题
         public static List<TiMuInfo> OperAnswer = null;//操作题

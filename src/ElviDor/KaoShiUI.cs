@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElviDor.Properties;
 using JFTUtility;
+using FENVEVIOUtility;
 using SystemControls;
 using SystemControls.Common;
 
@@ -799,7 +800,7 @@ namespace ElviDor
         {
             // Uses the first answer entry of the current type. It must exist.
             TiMuInfo timuInfo = Comon.UserAnswer.Find(para0=>para0.ProblemTypeId == Convert.ToInt32(ProblemTypeId));
-            ( new BijiFrame(timuInfo.ResID.ToString())).ShowDialog();
+            ( new BijiFrm(timuInfo.ResID.ToString())).ShowDialog();
         }
 
         private void btnPrintNumber_Click(object sender, EventArgs e)

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.IO;
 using JFTUtility;
+using FENVEVIOUtility;
 using SystemControls;
 using SystemHelpLibrary;
 
