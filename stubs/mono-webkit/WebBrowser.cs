@@ -90,7 +90,7 @@ namespace Mono.WebKit
     }
 
     /// <summary>
-    /// The document (no tag), an element, or a piece of text (Text set).
+    /// The document (no tag), an element, or a piece of text (text set).
     /// </summary>
     internal class Node : IDocument, IElement
     {
@@ -101,7 +101,7 @@ namespace Mono.WebKit
         private readonly List<KeyValuePair<string, string>> attributes = new List<KeyValuePair<string, string>>();
         private List<Node> children = new List<Node>();
         private Node parent;
-        private string Text;
+        private string text;
 
         public Node(string tag) { this.tag = tag; }
 
@@ -164,13 +164,13 @@ namespace Mono.WebKit
         {
             if (text.Length > 0)
             {
-                children.Add(new Node(null) { Text = text, parent = this });
+                children.Add(new Node(null) { text = text, parent = this });
             }
         }
 
         private IEnumerable<Node> Descendants()
         {
-            return children.Where(child => child.Text == null).SelectMany(child => new[] { child }.Concat(child.Descendants()));
+            return children.Where(child => child.text == null).SelectMany(child => new[] { child }.Concat(child.Descendants()));
         }
 
         public string GetAttribute(string name)
@@ -217,9 +217,9 @@ namespace Mono.WebKit
         {
             get
             {
-                if (Text != null || tag == null)
+                if (text != null || tag == null)
                 {
-                    return Text ?? InnerHTML;
+                    return text ?? InnerHTML;
                 }
                 StringBuilder markup = new StringBuilder("<" + tag);
                 foreach (KeyValuePair<string, string> attribute in attributes)
@@ -235,7 +235,7 @@ namespace Mono.WebKit
 
         public string InnerText
         {
-            get { return Text ?? string.Concat(children.Select(child => child.InnerText)); }
+            get { return text ?? string.Concat(children.Select(child => child.InnerText)); }
             set { }
         }
 
@@ -262,13 +262,13 @@ namespace Mono.WebKit
         public event NodeEventHandler Click, DoubleClick, KeyDown, KeyPress, KeyUp, MouseDown, MouseEnter, MouseLeave, MouseMove, MouseOver, MouseUp, OnFocus, OnBlur;
         public event EventHandler LoadStopped;
         public IElementCollection All { get { return new Elements(Descendants()); } }
-        public IElementCollection Children { get { return new Elements(children.Where(child => child.Text == null)); } }
+        public IElementCollection Children { get { return new Elements(children.Where(child => child.text == null)); } }
         public INode Parent { get { return parent; } }
         public IElement Body { get { return Descendants().FirstOrDefault(element => element.tag == "body"); } }
         public IElement DocumentElement { get { return Descendants().FirstOrDefault(); } }
         public string LocalName { get { return tag; } }
-        public NodeType Type { get { return Text != null ? NodeType.Text : tag == null ? NodeType.Document : NodeType.Element; } }
-        public string Value { get { return Text; } set { } }
+        public NodeType Type { get { return text != null ? NodeType.Text : tag == null ? NodeType.Document : NodeType.Element; } }
+        public string Value { get { return text; } set { } }
         public IDocument Owner { get { return null; } }
         public INode InsertBefore(INode newChild, INode refChild) { return null; }
         public INode ReplaceChild(INode newChild, INode oldChild) { return null; }
