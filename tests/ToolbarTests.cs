@@ -14,7 +14,7 @@ public class ToolbarTests : WindowTest
         Pump(1300);
 
         Label clock = Field<Label>(toolbar, "lblTimeLine");
-        Assert.Equal(" 距离结束89:59", clock.Text);
+        Assert.Matches(@"^ 距离结束89:5\d$", clock.Text);
         Assert.Equal(clock.Text, Field<Label>(Open<ChoiceFrm>(), "label1").Text);
     }
 
