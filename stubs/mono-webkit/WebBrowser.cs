@@ -178,10 +178,7 @@ namespace Mono.WebKit
             return attributes.Where(a => string.Equals(a.Key, name, StringComparison.OrdinalIgnoreCase)).Select(a => a.Value).FirstOrDefault() ?? "";
         }
 
-        public bool HasAttribute(string name)
-        {
-            return attributes.Any(a => string.Equals(a.Key, name, StringComparison.OrdinalIgnoreCase));
-        }
+        public bool HasAttribute(string name) { return false; }
 
         public void SetAttribute(string name, string value)
         {
@@ -233,11 +230,7 @@ namespace Mono.WebKit
             set { }
         }
 
-        public string InnerText
-        {
-            get { return text ?? string.Concat(children.Select(child => child.InnerText)); }
-            set { }
-        }
+        public string InnerText { get; set; }
 
         public string Style
         {
@@ -261,14 +254,14 @@ namespace Mono.WebKit
 
         public event NodeEventHandler Click, DoubleClick, KeyDown, KeyPress, KeyUp, MouseDown, MouseEnter, MouseLeave, MouseMove, MouseOver, MouseUp, OnFocus, OnBlur;
         public event EventHandler LoadStopped;
-        public IElementCollection All { get { return new Elements(Descendants()); } }
-        public IElementCollection Children { get { return new Elements(children.Where(child => child.text == null)); } }
-        public INode Parent { get { return parent; } }
-        public IElement Body { get { return Descendants().FirstOrDefault(element => element.tag == "body"); } }
-        public IElement DocumentElement { get { return Descendants().FirstOrDefault(); } }
-        public string LocalName { get { return tag; } }
-        public NodeType Type { get { return text != null ? NodeType.Text : tag == null ? NodeType.Document : NodeType.Element; } }
-        public string Value { get { return text; } set { } }
+        public IElementCollection All { get { return null; } }
+        public IElementCollection Children { get { return null; } }
+        public INode Parent { get { return null; } }
+        public IElement Body { get { return null; } }
+        public IElement DocumentElement { get { return null; } }
+        public string LocalName { get { return null; } }
+        public NodeType Type { get { return NodeType.Element; } }
+        public string Value { get; set; }
         public IDocument Owner { get { return null; } }
         public INode InsertBefore(INode newChild, INode refChild) { return null; }
         public INode ReplaceChild(INode newChild, INode oldChild) { return null; }
