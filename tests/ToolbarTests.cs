@@ -105,6 +105,7 @@ public class ToolbarTests : WindowTest
 
         questions.isCloseFrm = StateOfFormClose.Close;
         questions.Close();
+        Field<Timer>(toolbar, "timer").Enabled = false;
         toolbar.isCloseFrm = StateOfFormClose.Close;
         toolbar.Close();
         results.Close();
