@@ -15,7 +15,7 @@ public class QuestionWindowTests : WindowTest
 
         Assert.Equal(13, Comon.UserAnswer.Count);
         TiMuInfo child = Comon.UserAnswer.Single(t => t.ResID == "31");
-        Assert.Equal(new[] { 153, 157, 30 }, new[] { child.ProblemTypeId, child.ParentProblemTypeID, child.ParentID });
+        Assert.Equal(new[] { 153, 153, 33 }, new[] { child.ProblemTypeId, child.ParentProblemTypeID, child.ParentID });
         Assert.Equal(new[] { "A", "B", "C" }, Comon.TestAnswer.Take(3).Select(t => t.Answers));
         Assert.True(Field<Label>(questions, "lblTitle").Visible);
         Assert.False(Field<Panel>(questions, "panel4").Visible);
@@ -112,15 +112,15 @@ public class QuestionWindowTests : WindowTest
     {
         StartPractice();
         KaoShiUI questions = Open<KaoShiUI>();
-        Press(questions, "btnAnalysis");
-        Comon.UserAnswer.Find(t => t.ResID == "11").Answers = "B";
+        Press(questions, "exam_tishi");
+        Comon.UserAnswer.Find(t => t.ResID == "31").Answers = "B";
         object[][] rows = null;
 
         WhenModal<Ansparse>(DialogResult.OK, sheet => rows = Rows(sheet));
         Click(questions, "btnSaveNumer_Click");
 
         Assert.Equal(2, rows.Length);
-        Assert.Equal(new object[] { 1, "Cloze A 1", "A:a  B:b  C:c  D:d", "B", "A" }, rows[0]);
+        Assert.Equal(new object[] { 1, "Listening 1", "A:a  B:b  C:c", "B", "A" }, rows[0]);
     }
 
     [Fact]
