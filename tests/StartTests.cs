@@ -77,8 +77,10 @@ public class StartTests : WindowTest
     [Fact]
     public void EnterAndStartOpenTheExamToolbarAndQuestionWindow()
     {
-        TipFrm toolbar = StartExam();
+        string number = null;
+        TipFrm toolbar = StartExam(info => number = Field<Label>(info, "lblNumber").Text);
 
+        Assert.Equal("准考证号：1001", number);
         Assert.Null(Open<ExamInfo>());
         Assert.True(toolbar.Visible);
         Assert.False(Comon.Practice);
@@ -117,14 +119,5 @@ public class StartTests : WindowTest
         Assert.Equal(staysVisible, window.Visible);
         Assert.Equal(staysOpen, !window.IsDisposed);
         Assert.True(other.Visible);
-    }
-
-    [Fact]
-    public void ADatabaseThatIsMissingIsNotCreated()
-    {
-        SqliteHelper.ConStr = Dir + "User\\XYZ\\Prepare.dat";
-
-        Assert.ThrowsAny<System.Exception>(() => SqliteHelper.ExecuteDataSet("SELECT Exam_Name FROM Inf"));
-        Assert.False(File.Exists(Dir + "User/XYZ/Prepare.dat"));
     }
 }

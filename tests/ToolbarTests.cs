@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using ElviDor;
@@ -49,17 +50,19 @@ public class ToolbarTests : WindowTest
     {
         TipFrm toolbar = StartPractice();
         Comon.UserAnswer[0].isAnswered = true;
-        string progress = null;
+        string[] progress = null;
+        Action<ProgressFrm> read = window => progress = new[] { Field<Label>(window, "lblQuestion").Text,
+            Field<Label>(window, "lblProgress").Text, Field<Button>(window, "btnCancel").Visible.ToString() };
 
-        WhenModal<ProgressFrm>(DialogResult.OK, window => progress = Field<Label>(window, "lblProgress").Text);
+        WhenModal(DialogResult.OK, read);
         Click(toolbar, "lblReportAndProEnterTool_Click");
-        Assert.Equal("已答 1 题，共 13 题", progress);
+        Assert.Equal(new[] { "", "已答 1 题，共 13 题", "False" }, progress);
 
         Click(Open<KaoShiUI>(), "lblTitle_Click");
         progress = null;
-        WhenModal<ProgressFrm>(DialogResult.OK, window => progress = Field<Label>(window, "lblProgress").Text);
+        WhenModal(DialogResult.OK, read);
         Click(Open<ChoiceFrm>(), "submitClick");
-        Assert.Equal("已答 1 题，共 13 题", progress);
+        Assert.Equal(new[] { "", "已答 1 题，共 13 题", "False" }, progress);
     }
 
     [Fact]

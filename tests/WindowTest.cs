@@ -71,15 +71,16 @@ public abstract class WindowTest : IDisposable
     }
 
     /// <summary>
-    /// The exam start: sign in, enter, and start from the exam's information.
+    /// The exam start: sign in, enter, and start from the exam's information, handed to inspect first.
     /// </summary>
-    protected static TipFrm StartExam()
+    protected static TipFrm StartExam(Action<ExamInfo> inspect = null)
     {
         LoginFrm login = new LoginFrm("1001", "ENG", true, "/开始考试", null);
         login.Show();
         Pump();
         Click(login, "picbtn_login_Click");
         Click(Open<KaoShengInfo>(), "picLogin_Click");
+        inspect?.Invoke(Open<ExamInfo>());
         Click(Open<ExamInfo>(), "btnStart_Click");
         Pump();
         return Open<TipFrm>();

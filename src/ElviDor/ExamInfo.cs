@@ -17,7 +17,7 @@ namespace ElviDor
         {
             InitializeComponent();
             lblCourse.Text = "考试科目：" + Comon.CurrentCourse.Name;
-            lblNumber.Text = "准考证号：" + Comon.zhunkaozheng;
+            lblNumber.Text = "准考证号：" + Comon.ExamNumber;
         }
 
         private void btnStart_Click(object sender, EventArgs e)
@@ -35,12 +35,14 @@ namespace ElviDor
             this.SuspendLayout();
             // lblCourse
             this.lblCourse.AutoSize = true;
+            this.lblCourse.BackColor = Color.Transparent;
             this.lblCourse.Font = new Font("", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             this.lblCourse.ForeColor = Color.White;
             this.lblCourse.Location = new Point(40, 40);
             this.lblCourse.Name = "lblCourse";
             // lblNumber
             this.lblNumber.AutoSize = true;
+            this.lblNumber.BackColor = Color.Transparent;
             this.lblNumber.Font = new Font("", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             this.lblNumber.ForeColor = Color.White;
             this.lblNumber.Location = new Point(40, 90);

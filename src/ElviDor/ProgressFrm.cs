@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace ElviDor
 {
     /// <summary>
-    /// Shows how far the candidate has got (answered out of all entries of Comon.UserAnswer) and
-    /// asks to go on: OK or Cancel. Kind 0 goes back to the question window, 1 submits, 2 quits.
+    /// Shows how far the candidate has got (answered out of all entries of Comon.UserAnswer). Kind 0
+    /// asks to go back to the question window and 2 to quit, with OK or Cancel; kind 1 only reports.
     /// </summary>
     public class ProgressFrm : BaseFrm
     {
-        private static readonly string[] Questions = { "返回考试界面？", "提交答案？", "退出考试？" };
+        private static readonly string[] Questions = { "返回考试界面？", "", "退出考试？" };
         private Label lblQuestion;
         private Label lblProgress;
         private ProgressBar progressBar;
@@ -23,6 +23,7 @@ namespace ElviDor
             isCloseFrm = StateOfFormClose.Close;
             int answered = Comon.UserAnswer.Count(t => t.isAnswered);
             lblQuestion.Text = Questions[kind];
+            btnCancel.Visible = kind != 1;
             lblProgress.Text = string.Format("已答 {0} 题，共 {1} 题", answered, Comon.UserAnswer.Count);
             progressBar.Maximum = Comon.UserAnswer.Count;
             progressBar.Value = answered;

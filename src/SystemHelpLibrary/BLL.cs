@@ -143,10 +143,9 @@ namespace SystemHelpLibrary.BLL
     {
         public Model.FENVEVIO_Exam GetModelByNumber(string examNumber)
         {
-            DataTable dt = SqliteHelper.ExecuteDataSet("select ExamNumber, Time from FENVEVIO_Exam where ExamNumber=@p0", examNumber);
+            DataTable dt = SqliteHelper.ExecuteDataSet("select Time from FENVEVIO_Exam where ExamNumber=@p0", examNumber);
             return dt.Rows.Count == 0 ? null : new Model.FENVEVIO_Exam
             {
-                ExamNumber = dt.Rows[0]["ExamNumber"].ToString(),
                 Time = Convert.ToInt32(dt.Rows[0]["Time"])
             };
         }

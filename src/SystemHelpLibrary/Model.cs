@@ -43,7 +43,6 @@ namespace SystemHelpLibrary.Model
 
     public class FENVEVIO_Exam
     {
-        public string ExamNumber { get; set; }
         /// <summary>
         /// The exam's time.
         /// </summary>

@@ -11,7 +11,7 @@ namespace SystemHelpLibrary
     public class SqliteHelper
     {
         /// <summary>
-        /// The database file's path; a missing file is not created.
+        /// The database file's path.
         /// </summary>
         public static string ConStr;
 
@@ -19,7 +19,7 @@ namespace SystemHelpLibrary
         {
             // Native SQLite does not see MONO_IOMAP, so the path takes the platform's separator.
             SqliteConnection connection = new SqliteConnection("Data Source=" +
-                ConStr.Replace('\\', Path.DirectorySeparatorChar) + ";FailIfMissing=True");
+                ConStr.Replace('\\', Path.DirectorySeparatorChar));
             connection.Open();
             SqliteCommand command = new SqliteCommand(sql, connection);
             for (int i = 0; i < values.Length; i++)

@@ -196,7 +196,7 @@ namespace Mono.WebKit
 
         public IElement GetElementById(string id)
         {
-            return Descendants().FirstOrDefault(element => element.GetAttribute("id") == id);
+            return id == "" ? null : Descendants().FirstOrDefault(element => element.GetAttribute("id") == id);
         }
 
         public IElementCollection GetElementsByTagName(string name)
@@ -207,7 +207,7 @@ namespace Mono.WebKit
         public string InnerHTML
         {
             get { return string.Concat(children.Select(child => child.OuterHTML)); }
-            set { Write(value); }
+            set { }
         }
 
         public string OuterHTML
@@ -238,7 +238,7 @@ namespace Mono.WebKit
             set { SetAttribute("style", value); }
         }
 
-        public string TagName { get { return (tag ?? "").ToUpperInvariant(); } }
+        public string TagName { get { return null; } }
         public string Url { get; set; }
 
         /// <summary>

@@ -4,8 +4,9 @@ using System.Resources;
 namespace ElviDor.Properties
 {
     /// <summary>
-    /// The program's images, read from Resources.resx. Each is a blank placeholder sized like the
-    /// control that shows it; the methods read a placeholder stored under the same name.
+    /// The program's images, read from Resources.resx. Each is a blank placeholder, a plain opaque
+    /// fill sized like the control that shows it; the methods read a placeholder stored under the
+    /// same name.
     /// </summary>
     internal class Resources
     {
