@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ElviDor;
-using SystemHelpLibrary;
 using Xunit;
 
 public class StartTests : WindowTest
