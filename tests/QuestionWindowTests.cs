@@ -22,6 +22,16 @@ public class QuestionWindowTests : WindowTest
     }
 
     [Fact]
+    public void TheExamsMatchRowsChooseItsQuestions()
+    {
+        Practice("insert into JFT_Match values ('1001', 1, 0), ('1001', 151, 0)");
+
+        StartPractice();
+
+        Assert.Equal(new[] { "1", "2", "3", "11", "12" }, Comon.UserAnswer.Select(t => t.ResID));
+    }
+
+    [Fact]
     public void ASectionButtonShowsItsPageLightsAndNumbersIt()
     {
         StartPractice();

@@ -7,15 +7,16 @@ using Xunit;
 public class ToolbarTests : WindowTest
 {
     [Fact]
-    public void TheCountdownShowsEachSecondInTheToolbarAndInChoiceFrm()
+    public void TheCountdownRunsFromTheExamsTimeInTheToolbarAndInChoiceFrm()
     {
+        Practice("update FENVEVIO_Exam set Time = 60");
         TipFrm toolbar = StartPractice();
         Click(Open<KaoShiUI>(), "lblTitle_Click");
 
         Pump(1300);
 
         Label clock = Field<Label>(toolbar, "lblTimeLine");
-        Assert.Matches(@"^ 距离结束89:5\d$", clock.Text);
+        Assert.Matches(@"^ 距离结束59:5\d$", clock.Text);
         Assert.Equal(clock.Text, Field<Label>(Open<ChoiceFrm>(), "label1").Text);
     }
 

@@ -86,6 +86,15 @@ public abstract class WindowTest : IDisposable
         return Open<TipFrm>();
     }
 
+    /// <summary>
+    /// Changes the practice database, Prepare.dat, before a start reads it.
+    /// </summary>
+    protected static void Practice(string sql)
+    {
+        SystemHelpLibrary.SqliteHelper.ConStr = Dir + "User/ENG/Prepare.dat";
+        SystemHelpLibrary.SqliteHelper.ExecuteNonQuery(sql);
+    }
+
     protected static T Open<T>() where T : Form
     {
         return Application.OpenForms.OfType<T>().LastOrDefault();

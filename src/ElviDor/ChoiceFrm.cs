@@ -680,6 +680,7 @@ namespace ElviDor
 
             p.StartInfo = psi;
             p.Start();
+            p.Dispose();
         }
 
         /// <summary>

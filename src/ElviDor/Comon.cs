@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Web;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 
 namespace ElviDor
@@ -171,10 +172,9 @@ namespace ElviDor
         /// </summary>
         public static string RemoveLTAndGT1(string Text)
         {
-            Text = Text.Replace("<img", "少").Replace("<embed", "多").Replace("<IMG", "大");
-            Text = Text.Replace("<", "&lt;").Replace(">", "&gt;");
+            Text = Regex.Replace(Text, "<(?!img|embed|IMG)", "&lt;");
 
-            return Text.Replace("少", "<img").Replace("多", "<embed").Replace("大", "<IMG");
+            return Text.Replace(">", "&gt;");
         }
 
 
@@ -273,7 +273,7 @@ namespace ElviDor
             {
                 if (dr["ProblemtypeId"].ToString() == "24")//单选
                 {
-                    ChoiceHtml += string.Format("<span style='width:200px;word-break:break-all;text-indent:30px'>" + (UserAnswer.Contains(Letters[i].ToString()) ? "<font color='#358bcc'>" : "") + "{0}:{1}</font></span>", Letters[i], dr["ID"], Choice[i]);
+                    ChoiceHtml += string.Format("<span style='width:200px;word-break:break-all;text-indent:30px'>" + (UserAnswer.Contains(Letters[i].ToString()) ? "<font color='#358bcc'>" : "") + "{0}:{1}</font></span>", Letters[i], Choice[i]);
                 }
             }
             return ChoiceHtml;

@@ -409,16 +409,15 @@ namespace ElviDor
             string s = "";
             if (list.Count > 0)
             {
-                // With JFT_Match rows (151,7) and (152,9), this builds " and PARENTID in( and
-                // (ProblemTypeId=151 and MatchExamNumber=7 or ProblemTypeId=152 and
-                // MatchExamNumber=9))". With no rows the filter stays empty and only ExamNumber
-                // restricts the query.
+                // With JFT_Match rows (151,7) and (152,9), this builds " and (ProblemTypeId=151
+                // and MatchExamNumber=7 or ProblemTypeId=152 and MatchExamNumber=9)". With no rows
+                // the filter stays empty and only ExamNumber restricts the query.
                 s = $" and (ProblemTypeId={list[0].ProblemTypeId} and MatchExamNumber={list[0].MatchExamNumber}";
                 for (int i = 1; i < list.Count; i++)
                 {
                     s = s + $" or ProblemTypeId={list[i].ProblemTypeId} and MatchExamNumber={list[i].MatchExamNumber}";
                 }
-                s = " and PARENTID in" + "(" + s + "))";
+                s = s + ")";
             }
             // Exam number quotes are doubled before going into the SQL text. The match filter is
             // added as built, and rows come back ordered by ProblemTypeId.
@@ -785,6 +784,7 @@ namespace ElviDor
             string text = dataRow2["ResID"].ToString();
             var answercard = new Ansparse(text);
             answercard.ShowDialog();
+            answercard.Dispose();
         }
 
         private void label3_Click(object sender, EventArgs e)

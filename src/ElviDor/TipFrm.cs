@@ -16,6 +16,8 @@ namespace ElviDor
         string Params = "";
         Timer timer;
         Timer timer1;
+        // The practice countdown in seconds, set from the exam's Time when the toolbar loads.
+        int TestTimeleft;
         /// <summary>
         /// 打开考试操作窗口
         /// </summary>
@@ -35,8 +37,7 @@ namespace ElviDor
             timer.Tick += (sender, args) =>
             {
                 TestTimeleft--;
-                // Seconds are not zero-padded, so 65 left shows as "1:5".
-                lblTimeLine.Text = string.Format(" 距离结束{0}:{1}", TestTimeleft / 60, TestTimeleft % 60);
+                lblTimeLine.Text = string.Format(" 距离结束{0}:{1:00}", TestTimeleft / 60, TestTimeleft % 60);
                 SetTime.OnTimeChange(lblTimeLine.Text);
                 // Exact equality makes the warning fire once, on the tick that reaches 300.
                 if (TestTimeleft == (5 * 60))
@@ -61,12 +62,11 @@ namespace ElviDor
             timer = new Timer();
             timer1 = new Timer();
             
-            int TestTimeleft = 60 * 90;
             timer.Interval = 1000;
             timer.Tick += (sender, args) =>
             {
                 TestTimeleft--;
-                lblTimeLine.Text = string.Format(" 距离结束{0}:{1}", TestTimeleft / 60, TestTimeleft % 60);
+                lblTimeLine.Text = string.Format(" 距离结束{0}:{1:00}", TestTimeleft / 60, TestTimeleft % 60);
                 SetTime.OnTimeChange(lblTimeLine.Text);
                 if (TestTimeleft == (5 * 60))
                 {
@@ -143,9 +143,10 @@ namespace ElviDor
                 Comon.CurrentCourse.Css = dt.Rows[0]["Css"].ToString();
                 Comon.zhunkaozheng = "服务器选择专用";
                 SystemHelpLibrary.Model.FENVEVIO_Exam fenveVio_Exam = new SystemHelpLibrary.BLL.FENVEVIO_Exam().GetModelByNumber(Comon.ExamNumber);
-                // Comon.TestTimeleft receives the exam's Time, but the countdown above still
-                // starts from 5400.
+                // Comon.TestTimeleft receives the exam's Time in minutes, and the countdown
+                // starts from it.
                 Comon.TestTimeleft = fenveVio_Exam.Time;               
+                TestTimeleft = 60 * Comon.TestTimeleft;
                 Comon.ProblemTypeS = new SystemHelpLibrary.BLL.FENVEVIO_ProblemType().GetModels();
             }          
             
@@ -274,9 +275,9 @@ namespace ElviDor
         {
             Process processUploadAndDownload = new Process();
             ProcessStartInfo process = new ProcessStartInfo();
-            // The file name is always fixed. The parameter only forms the argument, the full path
-            // under the application folder.
-            process.FileName = "UploadAndDownload.exe";
+            // The program is started from the application folder, and its full path is also
+            // passed as the argument.
+            process.FileName = System.AppDomain.CurrentDomain.BaseDirectory + uploadAndDownload;
             process.WindowStyle = ProcessWindowStyle.Maximized;
             process.CreateNoWindow = true;
             process.ErrorDialog = false;
