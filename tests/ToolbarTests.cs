@@ -71,7 +71,7 @@ public class ToolbarTests : WindowTest
     {
         TipFrm toolbar = StartPractice();
 
-        Click(toolbar, "lblTrim_Click");
+        Click(toolbar, "lblUploadAndDownload_Click");
 
         Assert.Equal("UploadAndDownload.exe " + Dir + "UploadAndDownload.exe", StandInLine("UploadAndDownload.exe"));
     }

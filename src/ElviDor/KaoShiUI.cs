@@ -621,8 +621,7 @@ namespace ElviDor
         {
             // Expects TipFrm to be open and shows it again whenever this window closes.
             TipFrm tipFrm = (TipFrm)System.Windows.Forms.Application.OpenForms["TipFrm"];
-            KaoShiUI.ShowHideEventHandler showHideEventHandler = new KaoShiUI.ShowHideEventHandler(tipFrm.ShowHide);
-            showHideEventHandler(true);
+            tipFrm.ShowHide(true);
         }
 
         public void btnStudentFolder_Click(object sender, EventArgs e)
@@ -903,10 +902,5 @@ namespace ElviDor
 
             Hook.Instance().SetHook();
         }
-
-        /// <summary>
-        /// Used to call TipFrm.ShowHide.
-        /// </summary>
-        public delegate void ShowHideEventHandler(bool isShow);
     }
 }

@@ -25,7 +25,7 @@ namespace ElviDor
         private TextBox txtSignInExamNumber;
         private string m_Paras = "";
         private bool m_Back;
-        private System.Windows.Forms.Timer timer1 = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer timerCopy = new System.Windows.Forms.Timer();
 
         protected override void Dispose(bool disposing)
         {
@@ -205,8 +205,8 @@ namespace ElviDor
             
             // A 10 ms tick lets the form appear before the slow package extraction runs on the UI
             // thread.
-            timer1.Interval = 10;
-            timer1.Tick += new EventHandler(timerCopy_Tick);
+            timerCopy.Interval = 10;
+            timerCopy.Tick += new EventHandler(timerCopy_Tick);
 
             this.SetStyle(ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -233,7 +233,7 @@ namespace ElviDor
         {
             // The timer is started before the parameter check, so extraction is queued even on a
             // run that closes at once.
-            timer1.Start(); 
+            timerCopy.Start(); 
         
             // Only the "/开始考试" parameter or back mode keeps the form open. Any other launch exits.
             if (m_Paras != "/开始考试" && !m_Back)
@@ -320,7 +320,7 @@ namespace ElviDor
         private void timerCopy_Tick(object sender, EventArgs e)
         {
             // Stopping first makes the extraction run once per form.
-            timer1.Stop();
+            timerCopy.Stop();
             // Deleting and recreating the folder leaves the exam drive holding only this
             // candidate's unpacked package.
             FileManage.DirectoryDeleted(Comon.Volume + "\\Exam");

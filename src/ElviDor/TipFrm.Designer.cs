@@ -19,18 +19,18 @@ namespace ElviDor
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.lblShowHide = new System.Windows.Forms.Label();
             this.lblReportAndProEnterTool = new System.Windows.Forms.Label();
-            this.lblTrim = new System.Windows.Forms.Label();
+            this.lblUploadAndDownload = new System.Windows.Forms.Label();
             this.lblQuit = new System.Windows.Forms.Label();
             this.lblSaveAnswer = new System.Windows.Forms.Label();
             this.picExam = new System.Windows.Forms.PictureBox();
-            this.picClose = new System.Windows.Forms.PictureBox();
+            this.picClock = new System.Windows.Forms.PictureBox();
             this.lblTimeLine = new System.Windows.Forms.Label();
             this.lblZhunkaozheng = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picExam)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picClock)).BeginInit();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -75,20 +75,20 @@ namespace ElviDor
             this.lblReportAndProEnterTool.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblReportAndProEnterTool.Click += new System.EventHandler(this.lblReportAndProEnterTool_Click);
             // 
-            // lblTrim
+            // lblUploadAndDownload
             // 
-            this.lblTrim.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblTrim.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblTrim.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblTrim.ForeColor = System.Drawing.Color.White;
-            this.lblTrim.Image = global::ElviDor.Properties.Resources.ButtonBackground;
-            this.lblTrim.Location = new System.Drawing.Point(1215, 8);
-            this.lblTrim.Name = "lblTrim";
-            this.lblTrim.Size = new System.Drawing.Size(83, 29);
-            this.lblTrim.TabIndex = 1;
-            this.lblTrim.Text = "上传下载";
-            this.lblTrim.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblTrim.Click += new System.EventHandler(this.lblTrim_Click);
+            this.lblUploadAndDownload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblUploadAndDownload.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblUploadAndDownload.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUploadAndDownload.ForeColor = System.Drawing.Color.White;
+            this.lblUploadAndDownload.Image = global::ElviDor.Properties.Resources.ButtonBackground;
+            this.lblUploadAndDownload.Location = new System.Drawing.Point(1215, 8);
+            this.lblUploadAndDownload.Name = "lblUploadAndDownload";
+            this.lblUploadAndDownload.Size = new System.Drawing.Size(83, 29);
+            this.lblUploadAndDownload.TabIndex = 1;
+            this.lblUploadAndDownload.Text = "上传下载";
+            this.lblUploadAndDownload.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUploadAndDownload.Click += new System.EventHandler(this.lblUploadAndDownload_Click);
             // 
             // lblQuit
             // 
@@ -130,16 +130,16 @@ namespace ElviDor
             this.picExam.TabIndex = 2;
             this.picExam.TabStop = false;
             // 
-            // picClose
+            // picClock
             // 
-            this.picClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.picClose.Image = global::ElviDor.Properties.Resources.ClockIcon;
-            this.picClose.Location = new System.Drawing.Point(850, 8);
-            this.picClose.Name = "picClose";
-            this.picClose.Size = new System.Drawing.Size(35, 31);
-            this.picClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.picClose.TabIndex = 2;
-            this.picClose.TabStop = false;
+            this.picClock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.picClock.Image = global::ElviDor.Properties.Resources.ClockIcon;
+            this.picClock.Location = new System.Drawing.Point(850, 8);
+            this.picClock.Name = "picClock";
+            this.picClock.Size = new System.Drawing.Size(35, 31);
+            this.picClock.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.picClock.TabIndex = 2;
+            this.picClock.TabStop = false;
             // 
             // lblTimeLine
             // 
@@ -197,9 +197,9 @@ namespace ElviDor
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.lblTimeLine);
-            this.Controls.Add(this.picClose);
+            this.Controls.Add(this.picClock);
             this.Controls.Add(this.lblQuit);
-            this.Controls.Add(this.lblTrim);
+            this.Controls.Add(this.lblUploadAndDownload);
             this.Controls.Add(this.lblReportAndProEnterTool);
             this.Controls.Add(this.lblSaveAnswer);
             this.Controls.Add(this.lblShowHide);
@@ -212,7 +212,7 @@ namespace ElviDor
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TipFrm_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picExam)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picClose)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picClock)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.ResumeLayout(false);
@@ -222,11 +222,11 @@ namespace ElviDor
         private System.Windows.Forms.PictureBox picLogo;
         private System.Windows.Forms.Label lblShowHide;
         private System.Windows.Forms.Label lblReportAndProEnterTool;
-        private System.Windows.Forms.Label lblTrim;
+        private System.Windows.Forms.Label lblUploadAndDownload;
         private System.Windows.Forms.Label lblQuit;
         private System.Windows.Forms.Label lblSaveAnswer;
         private System.Windows.Forms.PictureBox picExam;
-        private System.Windows.Forms.PictureBox picClose;
+        private System.Windows.Forms.PictureBox picClock;
         private System.Windows.Forms.Label lblTimeLine;
         private System.Windows.Forms.Label lblZhunkaozheng;
         private System.Windows.Forms.Label lblTitle;

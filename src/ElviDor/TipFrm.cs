@@ -15,7 +15,7 @@ namespace ElviDor
     {
         string Params = "";
         Timer timer;
-        Timer timer1;
+        Timer timerCopy;
         // The practice countdown in seconds, set from the exam's Time when the toolbar loads.
         int TestTimeleft;
         /// <summary>
@@ -27,7 +27,7 @@ namespace ElviDor
             InitializeComponent();
             Params = "";
             timer = new Timer();
-            timer1 = new Timer();
+            timerCopy = new Timer();
          
             // Countdown in seconds: 60 * 90 = 5400, i.e. 90 minutes. It lives in the closure, so
             // each toolbar instance counts on its own and the value is not read from
@@ -60,7 +60,7 @@ namespace ElviDor
             InitializeComponent();
             Params = "";
             timer = new Timer();
-            timer1 = new Timer();
+            timerCopy = new Timer();
             
             timer.Interval = 1000;
             timer.Tick += (sender, args) =>
@@ -86,11 +86,11 @@ namespace ElviDor
                 // Sign may carry a terminal id after a '|', e.g. "ABC|7" gives Sign "ABC" and
                 // iTerminal 7. Without a '|', Sign stays as passed and iTerminal is not changed
                 // here.
-                string[] splJson = Sign.Split(new char[]{'|'},StringSplitOptions.RemoveEmptyEntries);
-                if (splJson.Length > 1)
+                string[] arrSign = Sign.Split(new char[]{'|'},StringSplitOptions.RemoveEmptyEntries);
+                if (arrSign.Length > 1)
                 {
-                    Comon.iTerminal = int.Parse(splJson[1]);
-                    Comon.CurrentCourse.Sign = splJson[0];
+                    Comon.iTerminal = int.Parse(arrSign[1]);
+                    Comon.CurrentCourse.Sign = arrSign[0];
                 }
             }
             catch
@@ -99,13 +99,13 @@ namespace ElviDor
             Params = Paras;
             Comon.ExamNumber = ExamNumber;
             Comon.MainFrm = MainFrm;
-            timer1.Interval = 10;
-            timer1.Tick += (sender, args) =>
+            timerCopy.Interval = 10;
+            timerCopy.Tick += (sender, args) =>
             {
                 // The timer is stopped first so the 10 ms interval cannot fire again while the
                 // slow delete and unrar run. The ExamProenter folder is cleared and filled from
                 // ProEnter\<Sign>\<ExamNumber>.rar before files are moved into ExamLatest.
-                timer1.Stop();
+                timerCopy.Stop();
                 FileManage.DirectoryDeleted(Comon.Volume + "ExamProenter");
                 FileManage.CreateDirectory(Comon.Volume + "ExamProenter");
                 FileManage.UnRar(AppDomain.CurrentDomain.BaseDirectory + @"ProEnter\" + Comon.CurrentCourse.Sign + @"\" + Comon.ExamNumber + ".rar", Comon.Volume + "ExamProenter");
@@ -119,10 +119,10 @@ namespace ElviDor
 
         private void TipFrm_Load(object sender, EventArgs e)
         {
-            // Starting timer1 here means its package unpack runs after Load returns. It starts
+            // Starting timerCopy here means its package unpack runs after Load returns. It starts
             // even when the form closes just below, and its handler stops the timer on the first
             // tick, so the unpack runs once.
-            timer1.Start();
+            timerCopy.Start();
             // Practice is set by the constructor that ran, so the parameterless constructor always
             // skips this branch. In practice mode any Params other than "bookTest" closes the
             // toolbar with Exit before anything is shown.
@@ -154,7 +154,7 @@ namespace ElviDor
             this.Size = new Size(SystemInformation.WorkingArea.Width, this.Height);
             // Width left between the title's right edge and the clock icon; panel2 is centred in
             // that gap.
-            int width = this.Width - (lblTitle.Location.X + lblTitle.Width + (this.Width - picClose.Location.X));
+            int width = this.Width - (lblTitle.Location.X + lblTitle.Width + (this.Width - picClock.Location.X));
             panel2.Location = new Point(lblTitle.Location.X + lblTitle.Width + ((width - panel2.Width) / 2), panel2.Location.Y);
             operModel = new KaoShiUI();            
             operModel.Show();
@@ -194,9 +194,9 @@ namespace ElviDor
         private void lblSaveAnswer_Click(object sender, EventArgs e)
         {            
             KaoShiUI operModel = Application.OpenForms["KaoShiUI"] as KaoShiUI;
-            // Reuses the question window's folder handler with a dummy button named
-            // "btnExamFolder"; that handler selects behaviour by the sender's Name.
-            new DeleStudentFolder(operModel.btnStudentFolder_Click).Invoke(new Button() { Name = "btnExamFolder" }, e);            
+            // Reuses the question window's folder handler, with a button named "btnExamFolder" as
+            // the sender.
+            operModel.btnStudentFolder_Click(new Button() { Name = "btnExamFolder" }, e);
         }
 
         #region
@@ -266,7 +266,7 @@ namespace ElviDor
         public override void BaseFrm_MouseDown(object sender, MouseEventArgs e)
         {
         }
-        private void lblTrim_Click(object sender, EventArgs e)
+        private void lblUploadAndDownload_Click(object sender, EventArgs e)
         {
             StartUploadAndDownload("UploadAndDownload.exe");
         }
@@ -274,15 +274,15 @@ namespace ElviDor
         private static void StartUploadAndDownload(string uploadAndDownload)
         {
             Process processUploadAndDownload = new Process();
-            ProcessStartInfo process = new ProcessStartInfo();
+            ProcessStartInfo startInfo = new ProcessStartInfo();
             // The program is started from the application folder, and its full path is also
             // passed as the argument.
-            process.FileName = System.AppDomain.CurrentDomain.BaseDirectory + uploadAndDownload;
-            process.WindowStyle = ProcessWindowStyle.Maximized;
-            process.CreateNoWindow = true;
-            process.ErrorDialog = false;
-            process.Arguments = System.AppDomain.CurrentDomain.BaseDirectory + uploadAndDownload;
-            processUploadAndDownload.StartInfo = process;
+            startInfo.FileName = System.AppDomain.CurrentDomain.BaseDirectory + uploadAndDownload;
+            startInfo.WindowStyle = ProcessWindowStyle.Maximized;
+            startInfo.CreateNoWindow = true;
+            startInfo.ErrorDialog = false;
+            startInfo.Arguments = System.AppDomain.CurrentDomain.BaseDirectory + uploadAndDownload;
+            processUploadAndDownload.StartInfo = startInfo;
             processUploadAndDownload.Start();
 
         }
@@ -291,7 +291,5 @@ namespace ElviDor
         {
 
         }
-
-        public delegate void DeleStudentFolder(object sender, EventArgs e);
     }
 }
