@@ -38,12 +38,12 @@ public class ChoiceFrmTests : WindowTest
         Click(choice, "NextClick");
         Click(choice, "NextClick");
         Assert.Equal(3, Serial());
-        Assert.Equal(Cursors.Default, Field<PictureBox>(choice, "pictureBox91").Cursor);
+        Assert.Equal(Cursors.Default, Field<PictureBox>(choice, "nextButton").Cursor);
 
         BtnCard second = Cards()[1];
         second.btnClick(second, EventArgs.Empty);
         Assert.Equal(2, Serial());
-        Assert.Equal(Cursors.Hand, Field<PictureBox>(choice, "pictureBox63").Cursor);
+        Assert.Equal(Cursors.Hand, Field<PictureBox>(choice, "previousButton").Cursor);
     }
 
     [Fact]
@@ -84,7 +84,7 @@ public class ChoiceFrmTests : WindowTest
 
         Click(choice, "listFlod");
         Assert.False(Field<Panel>(choice, "movePanel").Visible);
-        Assert.Same(Field<Panel>(choice, "toolStrip1"), toggle.Parent);
+        Assert.Same(Field<Panel>(choice, "toolPanel"), toggle.Parent);
 
         Click(choice, "listFlod");
         Assert.True(Field<Panel>(choice, "movePanel").Visible);
@@ -131,7 +131,7 @@ public class ChoiceFrmTests : WindowTest
 
     private BtnCard[] Cards()
     {
-        return Field<Panel>(choice, "panel7").Controls.Cast<BtnCard>().ToArray();
+        return Field<Panel>(choice, "cardPanel").Controls.Cast<BtnCard>().ToArray();
     }
 
     private int Serial()

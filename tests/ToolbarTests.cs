@@ -17,7 +17,7 @@ public class ToolbarTests : WindowTest
 
         Label clock = Field<Label>(toolbar, "lblTimeLine");
         Assert.Matches(@"^ 距离结束59:5\d$", clock.Text);
-        Assert.Equal(clock.Text, Field<Label>(Open<ChoiceFrm>(), "label1").Text);
+        Assert.Equal(clock.Text, Field<Label>(Open<ChoiceFrm>(), "timeLabel").Text);
     }
 
     [Fact]

@@ -13,21 +13,21 @@ namespace ElviDor
             this.contentPanel = new System.Windows.Forms.Panel();
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.bottomPanel = new System.Windows.Forms.Panel();
-            this.panel7 = new System.Windows.Forms.Panel();
+            this.cardPanel = new System.Windows.Forms.Panel();
             this.buttonPanel = new System.Windows.Forms.Panel();
             this.separatorLine = new System.Windows.Forms.PictureBox();
             this.practicePanel = new System.Windows.Forms.Panel();
             this.explainButton = new System.Windows.Forms.PictureBox();
-            this.pictureBox32 = new System.Windows.Forms.PictureBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.pictureBox91 = new System.Windows.Forms.PictureBox();
-            this.pictureBox63 = new System.Windows.Forms.PictureBox();
+            this.analysisButton = new System.Windows.Forms.PictureBox();
+            this.noteButton = new System.Windows.Forms.PictureBox();
+            this.nextButton = new System.Windows.Forms.PictureBox();
+            this.previousButton = new System.Windows.Forms.PictureBox();
             this.topPanel = new System.Windows.Forms.Panel();
-            this.toolStrip1 = new System.Windows.Forms.Panel();
+            this.toolPanel = new System.Windows.Forms.Panel();
             this.testButton = new System.Windows.Forms.PictureBox();
             this.submitButton = new System.Windows.Forms.PictureBox();
             this.closeButton = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.timeLabel = new System.Windows.Forms.Label();
             this.infoPanel = new System.Windows.Forms.Panel();
             this.valueLabel1 = new System.Windows.Forms.Label();
             this.valueLabel2 = new System.Windows.Forms.Label();
@@ -42,12 +42,12 @@ namespace ElviDor
             ((System.ComponentModel.ISupportInitialize)(this.separatorLine)).BeginInit();
             this.practicePanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.explainButton)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox91)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox63)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.analysisButton)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noteButton)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextButton)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousButton)).BeginInit();
             this.topPanel.SuspendLayout();
-            this.toolStrip1.SuspendLayout();
+            this.toolPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.testButton)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.submitButton)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.closeButton)).BeginInit();
@@ -113,7 +113,7 @@ namespace ElviDor
             // 
             // bottomPanel
             // 
-            this.bottomPanel.Controls.Add(this.panel7);
+            this.bottomPanel.Controls.Add(this.cardPanel);
             this.bottomPanel.Controls.Add(this.buttonPanel);
             this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bottomPanel.Location = new System.Drawing.Point(0, 454);
@@ -121,20 +121,20 @@ namespace ElviDor
             this.bottomPanel.Size = new System.Drawing.Size(945, 100);
             this.bottomPanel.TabIndex = 0;
             // 
-            // panel7
+            // cardPanel
             // 
-            this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel7.Location = new System.Drawing.Point(0, 0);
-            this.panel7.Name = "panel7";
-            this.panel7.Size = new System.Drawing.Size(705, 100);
-            this.panel7.TabIndex = 1;
+            this.cardPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cardPanel.Location = new System.Drawing.Point(0, 0);
+            this.cardPanel.Name = "cardPanel";
+            this.cardPanel.Size = new System.Drawing.Size(705, 100);
+            this.cardPanel.TabIndex = 1;
             // 
             // buttonPanel
             // 
             this.buttonPanel.Controls.Add(this.separatorLine);
             this.buttonPanel.Controls.Add(this.practicePanel);
-            this.buttonPanel.Controls.Add(this.pictureBox91);
-            this.buttonPanel.Controls.Add(this.pictureBox63);
+            this.buttonPanel.Controls.Add(this.nextButton);
+            this.buttonPanel.Controls.Add(this.previousButton);
             this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.buttonPanel.Location = new System.Drawing.Point(705, 0);
             this.buttonPanel.Name = "buttonPanel";
@@ -154,8 +154,8 @@ namespace ElviDor
             // practicePanel
             // 
             this.practicePanel.Controls.Add(this.explainButton);
-            this.practicePanel.Controls.Add(this.pictureBox32);
-            this.practicePanel.Controls.Add(this.pictureBox1);
+            this.practicePanel.Controls.Add(this.analysisButton);
+            this.practicePanel.Controls.Add(this.noteButton);
             this.practicePanel.Location = new System.Drawing.Point(12, 53);
             this.practicePanel.Name = "practicePanel";
             this.practicePanel.Size = new System.Drawing.Size(225, 39);
@@ -174,81 +174,81 @@ namespace ElviDor
             this.explainButton.Tag = "0";
             this.explainButton.Click += new System.EventHandler(this.answerExplainClick);
             // 
-            // pictureBox32
+            // analysisButton
             // 
-            this.pictureBox32.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox32.Image = global::ElviDor.Properties.Resources.analysisBtn;
-            this.pictureBox32.Location = new System.Drawing.Point(5, 5);
-            this.pictureBox32.Name = "pictureBox32";
-            this.pictureBox32.Size = new System.Drawing.Size(70, 30);
-            this.pictureBox32.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBox32.TabIndex = 2;
-            this.pictureBox32.TabStop = false;
-            this.pictureBox32.Tag = "0";
-            this.pictureBox32.Click += new System.EventHandler(this.btnAnswerClick);
+            this.analysisButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.analysisButton.Image = global::ElviDor.Properties.Resources.analysisBtn;
+            this.analysisButton.Location = new System.Drawing.Point(5, 5);
+            this.analysisButton.Name = "analysisButton";
+            this.analysisButton.Size = new System.Drawing.Size(70, 30);
+            this.analysisButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.analysisButton.TabIndex = 2;
+            this.analysisButton.TabStop = false;
+            this.analysisButton.Tag = "0";
+            this.analysisButton.Click += new System.EventHandler(this.btnAnswerClick);
             // 
-            // pictureBox1
+            // noteButton
             // 
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = global::ElviDor.Properties.Resources.noteBtn;
-            this.pictureBox1.Location = new System.Drawing.Point(78, 5);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(70, 30);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBox1.TabIndex = 2;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Tag = "0";
-            this.pictureBox1.Visible = false;
-            this.pictureBox1.Click += new System.EventHandler(this.noteClick);
+            this.noteButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.noteButton.Image = global::ElviDor.Properties.Resources.noteBtn;
+            this.noteButton.Location = new System.Drawing.Point(78, 5);
+            this.noteButton.Name = "noteButton";
+            this.noteButton.Size = new System.Drawing.Size(70, 30);
+            this.noteButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.noteButton.TabIndex = 2;
+            this.noteButton.TabStop = false;
+            this.noteButton.Tag = "0";
+            this.noteButton.Visible = false;
+            this.noteButton.Click += new System.EventHandler(this.noteClick);
             // 
-            // pictureBox91
+            // nextButton
             // 
-            this.pictureBox91.Image = global::ElviDor.Properties.Resources.youbtnnormal;
-            this.pictureBox91.Location = new System.Drawing.Point(117, 9);
-            this.pictureBox91.Name = "pictureBox91";
-            this.pictureBox91.Size = new System.Drawing.Size(90, 32);
-            this.pictureBox91.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBox91.TabIndex = 0;
-            this.pictureBox91.TabStop = false;
-            this.pictureBox91.Click += new System.EventHandler(this.NextClick);
+            this.nextButton.Image = global::ElviDor.Properties.Resources.youbtnnormal;
+            this.nextButton.Location = new System.Drawing.Point(117, 9);
+            this.nextButton.Name = "nextButton";
+            this.nextButton.Size = new System.Drawing.Size(90, 32);
+            this.nextButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.nextButton.TabIndex = 0;
+            this.nextButton.TabStop = false;
+            this.nextButton.Click += new System.EventHandler(this.NextClick);
             // 
-            // pictureBox63
+            // previousButton
             // 
-            this.pictureBox63.Image = global::ElviDor.Properties.Resources.zuoslectedbtn;
-            this.pictureBox63.Location = new System.Drawing.Point(27, 9);
-            this.pictureBox63.Name = "pictureBox63";
-            this.pictureBox63.Size = new System.Drawing.Size(88, 32);
-            this.pictureBox63.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBox63.TabIndex = 0;
-            this.pictureBox63.TabStop = false;
-            this.pictureBox63.Click += new System.EventHandler(this.PreviousClick);
+            this.previousButton.Image = global::ElviDor.Properties.Resources.zuoslectedbtn;
+            this.previousButton.Location = new System.Drawing.Point(27, 9);
+            this.previousButton.Name = "previousButton";
+            this.previousButton.Size = new System.Drawing.Size(88, 32);
+            this.previousButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.previousButton.TabIndex = 0;
+            this.previousButton.TabStop = false;
+            this.previousButton.Click += new System.EventHandler(this.PreviousClick);
             // 
             // topPanel
             // 
             this.topPanel.BackgroundImage = global::ElviDor.Properties.Resources.topBackground;
-            this.topPanel.Controls.Add(this.toolStrip1);
+            this.topPanel.Controls.Add(this.toolPanel);
             this.topPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.topPanel.Location = new System.Drawing.Point(0, 0);
             this.topPanel.Name = "topPanel";
             this.topPanel.Size = new System.Drawing.Size(1145, 79);
             this.topPanel.TabIndex = 0;
             // 
-            // toolStrip1
+            // toolPanel
             // 
-            this.toolStrip1.BackColor = System.Drawing.Color.Transparent;
-            this.toolStrip1.BackgroundImage = global::ElviDor.Properties.Resources.toolBackground;
-            this.toolStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.toolStrip1.Controls.Add(this.testButton);
-            this.toolStrip1.Controls.Add(this.submitButton);
-            this.toolStrip1.Controls.Add(this.closeButton);
-            this.toolStrip1.Controls.Add(this.label1);
-            this.toolStrip1.Controls.Add(this.infoPanel);
-            this.toolStrip1.Controls.Add(this.bannerPicture);
-            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(1145, 79);
-            this.toolStrip1.TabIndex = 3;
+            this.toolPanel.BackColor = System.Drawing.Color.Transparent;
+            this.toolPanel.BackgroundImage = global::ElviDor.Properties.Resources.toolBackground;
+            this.toolPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.toolPanel.Controls.Add(this.testButton);
+            this.toolPanel.Controls.Add(this.submitButton);
+            this.toolPanel.Controls.Add(this.closeButton);
+            this.toolPanel.Controls.Add(this.timeLabel);
+            this.toolPanel.Controls.Add(this.infoPanel);
+            this.toolPanel.Controls.Add(this.bannerPicture);
+            this.toolPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.toolPanel.Location = new System.Drawing.Point(0, 0);
+            this.toolPanel.Name = "toolPanel";
+            this.toolPanel.Size = new System.Drawing.Size(1145, 79);
+            this.toolPanel.TabIndex = 3;
             // 
             // testButton
             // 
@@ -289,17 +289,17 @@ namespace ElviDor
             this.closeButton.TabStop = false;
             this.closeButton.Click += new System.EventHandler(this.CloseWindow);
             // 
-            // label1
+            // timeLabel
             // 
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label1.ForeColor = System.Drawing.Color.Gainsboro;
-            this.label1.Location = new System.Drawing.Point(963, 48);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(62, 16);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "";
+            this.timeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.timeLabel.AutoSize = true;
+            this.timeLabel.Font = new System.Drawing.Font("", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.timeLabel.ForeColor = System.Drawing.Color.Gainsboro;
+            this.timeLabel.Location = new System.Drawing.Point(963, 48);
+            this.timeLabel.Name = "timeLabel";
+            this.timeLabel.Size = new System.Drawing.Size(62, 16);
+            this.timeLabel.TabIndex = 5;
+            this.timeLabel.Text = "";
             // 
             // infoPanel
             // 
@@ -395,13 +395,13 @@ namespace ElviDor
             this.practicePanel.ResumeLayout(false);
             this.practicePanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.explainButton)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox91)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox63)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.analysisButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noteButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousButton)).EndInit();
             this.topPanel.ResumeLayout(false);
-            this.toolStrip1.ResumeLayout(false);
-            this.toolStrip1.PerformLayout();
+            this.toolPanel.ResumeLayout(false);
+            this.toolPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.testButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.submitButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.closeButton)).EndInit();
@@ -418,25 +418,25 @@ namespace ElviDor
         private System.Windows.Forms.Panel bottomPanel;
         private System.Windows.Forms.Label captionLabel2;
         private System.Windows.Forms.Label captionLabel1;
-        private System.Windows.Forms.Panel toolStrip1;
+        private System.Windows.Forms.Panel toolPanel;
         private System.Windows.Forms.PictureBox bannerPicture;
         private System.Windows.Forms.Panel infoPanel;
         private System.Windows.Forms.Label valueLabel1;
         private System.Windows.Forms.Label valueLabel2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label timeLabel;
         private System.Windows.Forms.PictureBox rightButton;
         private System.Windows.Forms.Label listTitle;
         private System.Windows.Forms.PictureBox closeButton;
         private System.Windows.Forms.PictureBox submitButton;
         private System.Windows.Forms.PictureBox testButton;
         private System.Windows.Forms.Panel buttonPanel;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.PictureBox pictureBox91;
-        private System.Windows.Forms.PictureBox pictureBox63;
-        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.Panel cardPanel;
+        private System.Windows.Forms.PictureBox nextButton;
+        private System.Windows.Forms.PictureBox previousButton;
+        private System.Windows.Forms.PictureBox analysisButton;
         private System.Windows.Forms.Panel practicePanel;
         private System.Windows.Forms.PictureBox explainButton;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox noteButton;
         private System.Windows.Forms.PictureBox separatorLine;
     }
 }

@@ -40,7 +40,7 @@ namespace ElviDor
         }
 
         /// <summary>
-        /// Cards are built only for questions with ProblemTypeId 1, so panel7 holds one card per
+        /// Cards are built only for questions with ProblemTypeId 1, so cardPanel holds one card per
         /// such question, numbered from 1 in list order, and each card's Tag carries that
         /// question's ResID.
         /// </summary>
@@ -48,7 +48,7 @@ namespace ElviDor
         {
             if (Comon.iTerminal==-1)
             {
-                pictureBox1.Visible = Comon.Practice;
+                noteButton.Visible = Comon.Practice;
             }
 
             JFTUtility.Hook.Instance().SetHook();
@@ -72,7 +72,7 @@ namespace ElviDor
                 card.SetText = (m + 1).ToString();
                 card.Tag = lstTemp[m].ResID.ToString();
                 card.btnClick += CardClick;                
-                this.panel7.Controls.Add(card);
+                this.cardPanel.Controls.Add(card);
                 i = i + 36;
             }
             // The form opens on the question numbered by serial, which starts at 1. This needs at
@@ -128,28 +128,28 @@ namespace ElviDor
         {
             if (text == "1")
             {
-                pictureBox63.Image = global::ElviDor.Properties.Resources.zuoslectedbtn;
-                pictureBox63.Cursor = Cursors.Default;
-                pictureBox91.Image = global::ElviDor.Properties.Resources.youbtnnormal;
-                pictureBox91.Cursor = Cursors.Hand;
+                previousButton.Image = global::ElviDor.Properties.Resources.zuoslectedbtn;
+                previousButton.Cursor = Cursors.Default;
+                nextButton.Image = global::ElviDor.Properties.Resources.youbtnnormal;
+                nextButton.Cursor = Cursors.Hand;
             }
-            else if (text == panel7.Controls.Count.ToString())
+            else if (text == cardPanel.Controls.Count.ToString())
             {
-                pictureBox63.Image = global::ElviDor.Properties.Resources.zuobtnnormal;
-                pictureBox63.Cursor = Cursors.Hand;
-                pictureBox91.Image = global::ElviDor.Properties.Resources.youhuiketisoftwaewqqa;
-                pictureBox91.Cursor = Cursors.Default;
+                previousButton.Image = global::ElviDor.Properties.Resources.zuobtnnormal;
+                previousButton.Cursor = Cursors.Hand;
+                nextButton.Image = global::ElviDor.Properties.Resources.youhuiketisoftwaewqqa;
+                nextButton.Cursor = Cursors.Default;
             }
             else
             {
-                pictureBox63.Image = global::ElviDor.Properties.Resources.zuobtnnormal;
-                pictureBox91.Image = global::ElviDor.Properties.Resources.youbtnnormal;
-                pictureBox63.Cursor = Cursors.Hand;
-                pictureBox91.Cursor = Cursors.Hand;
+                previousButton.Image = global::ElviDor.Properties.Resources.zuobtnnormal;
+                nextButton.Image = global::ElviDor.Properties.Resources.youbtnnormal;
+                previousButton.Cursor = Cursors.Hand;
+                nextButton.Cursor = Cursors.Hand;
             }
             //设置选择，判断题的标记字符
             BtnCard lab = null;
-            foreach (Control ctr in panel7.Controls)
+            foreach (Control ctr in cardPanel.Controls)
             {
                 BtnCard val = (BtnCard)ctr;
                 if (val.SetText == text)
@@ -185,8 +185,8 @@ namespace ElviDor
         /// <param name="text">序号的文本</param>
         private void SetAnswered(string text)
         {
-            // The cast in foreach assumes every control in panel7 is a BtnCard.
-            foreach (BtnCard card in panel7.Controls)
+            // The cast in foreach assumes every control in cardPanel is a BtnCard.
+            foreach (BtnCard card in cardPanel.Controls)
             {
                 if (card.SetText == text)
                 {
@@ -221,9 +221,9 @@ namespace ElviDor
             if (Convert.ToBoolean(rightButton.Tag))
             {
                 movePanel.Visible = false;
-                // When the list is collapsed, the toggle button is moved onto toolStrip1 so it
+                // When the list is collapsed, the toggle button is moved onto toolPanel so it
                 // stays visible while movePanel is hidden.
-                rightButton.Parent = toolStrip1;
+                rightButton.Parent = toolPanel;
                 rightButton.BringToFront();
                 rightButton.Location = new Point(0, 51);
                 rightButton.Tag = false;
@@ -442,7 +442,7 @@ namespace ElviDor
         /// <param name="e">事件</param>
         private void NextClick(object sender, EventArgs e)
         {
-            if (serial == panel7.Controls.Count)
+            if (serial == cardPanel.Controls.Count)
                 return;
             serial++;
             BtnCard btn = CreateImage(serial.ToString());
@@ -467,15 +467,15 @@ namespace ElviDor
         {
             // The designer sets Tag to the string "0". After that it holds int 1 or 0, and
             // Convert.ToInt32 accepts either.
-            if (Convert.ToInt32(pictureBox32.Tag) == 0)
+            if (Convert.ToInt32(analysisButton.Tag) == 0)
             {
                 loadFenXi();
-                pictureBox32.Tag = 1;
+                analysisButton.Tag = 1;
             }
             else
             {
                 loadTouxiao();
-                pictureBox32.Tag = 0;
+                analysisButton.Tag = 0;
             }
         }
 
@@ -698,12 +698,12 @@ namespace ElviDor
 
         #region 状态机显示
         /// <summary>
-        /// Each value raised by SetTime is shown in label1. The handler is attached in the
+        /// Each value raised by SetTime is shown in timeLabel. The handler is attached in the
         /// constructor.
         /// </summary>
         private void setTime_SetTimeEvent(string value)
         {
-            this.label1.Text = value;
+            this.timeLabel.Text = value;
         }
         #endregion
 
