@@ -30,7 +30,7 @@ namespace ElviDor
         private Panel panel1;
         private Panel panel2;
         private WebBrowser webBrowser;
-        private PictureBox DongBtn;
+        private PictureBox separatorLine;
         private Panel panel4;
         private CheckBox chkTopMost;
         private Button btnStudentFolder;
@@ -46,7 +46,7 @@ namespace ElviDor
         private ToolStripMenuItem 复制私有文件ToolStripMenuItem;
         private ToolStripMenuItem 复图私有文件ToolStripMenuItem;
         private Panel balltitlepanel;
-        private Panel Panel2;
+        private Panel sectionPanel;
         private Label label3;
         private Label lblTitle;
         private Label lblSolutionBZ;
@@ -72,12 +72,12 @@ namespace ElviDor
             exam_jiaojuan = new ExamBtn();
             panel1 = new Panel();
             webBrowser = new WebBrowser();
-            DongBtn = new PictureBox();
+            separatorLine = new PictureBox();
             panel4 = new Panel();
             lblNumber = new Label();
             panel2 = new Panel();
             lblTitle = new Label();
-            Panel2 = new Panel();
+            sectionPanel = new Panel();
             balltitlepanel = new Panel();
             btnSaveNumer = new Label();
             btnPrintNumber = new Label();
@@ -94,10 +94,10 @@ namespace ElviDor
             复制私有文件ToolStripMenuItem = new ToolStripMenuItem();
             复图私有文件ToolStripMenuItem = new ToolStripMenuItem();
             panel1.SuspendLayout();
-            ((ISupportInitialize)DongBtn).BeginInit();
+            ((ISupportInitialize)separatorLine).BeginInit();
             panel4.SuspendLayout();
             panel2.SuspendLayout();
-            Panel2.SuspendLayout();
+            sectionPanel.SuspendLayout();
             balltitlepanel.SuspendLayout();
             contextMenuStrip1.SuspendLayout();
             SuspendLayout();
@@ -146,7 +146,7 @@ namespace ElviDor
             exam_jiaojuan.TabIndex = 0;
             panel1.Anchor = AnchorStyles.Top|AnchorStyles.Bottom|AnchorStyles.Left|AnchorStyles.Right;
             panel1.Controls.Add(webBrowser);
-            panel1.Controls.Add(DongBtn);
+            panel1.Controls.Add(separatorLine);
             panel1.Controls.Add(panel4);
             panel1.Controls.Add(panel2);
             panel1.Location = new Point(0, 100);
@@ -156,17 +156,17 @@ namespace ElviDor
             webBrowser.Dock = DockStyle.Fill;
             webBrowser.Location = new Point(0, 33);
             webBrowser.MinimumSize = new Size(20, 20);
-            webBrowser.Name = "FD77cJatPP";
+            webBrowser.Name = "webBrowser";
             webBrowser.Size = new Size(806, 411);
             webBrowser.TabIndex = 3;
             webBrowser.DocumentCompleted += webBrowser_DocumentCompleted;
-            DongBtn.BackColor = Color.DarkGray;
-            DongBtn.Dock = DockStyle.Bottom;
-            DongBtn.Location = new Point(0, 444);
-            DongBtn.Name = "Explorer_bg";
-            DongBtn.Size = new Size(806, 3);
-            DongBtn.TabIndex = 2;
-            DongBtn.TabStop = false;
+            separatorLine.BackColor = Color.DarkGray;
+            separatorLine.Dock = DockStyle.Bottom;
+            separatorLine.Location = new Point(0, 444);
+            separatorLine.Name = "Explorer_bg";
+            separatorLine.Size = new Size(806, 3);
+            separatorLine.TabIndex = 2;
+            separatorLine.TabStop = false;
             panel4.Controls.Add(lblNumber);
             panel4.Dock = DockStyle.Bottom;
             panel4.Location = new Point(0, 447);
@@ -175,7 +175,7 @@ namespace ElviDor
             panel4.TabIndex = 1;
             panel4.Visible = false;
             lblNumber.Font = new Font("宋体", 10.5f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            lblNumber.Image = (Image)Resources.KGoLeJGVE0();
+            lblNumber.Image = Resources.KGoLeJGVE0();
             lblNumber.Location = new Point(13, -1);
             lblNumber.Name = "Explorer_db";
             lblNumber.Size = new Size(36, 40);
@@ -183,7 +183,7 @@ namespace ElviDor
             lblNumber.Text = "1";
             lblNumber.TextAlign = ContentAlignment.MiddleCenter;
             panel2.Controls.Add(lblTitle);
-            panel2.Controls.Add(Panel2);
+            panel2.Controls.Add(sectionPanel);
             panel2.Dock = DockStyle.Top;
             panel2.Location = new Point(0, 0);
             panel2.Name = "panel2";
@@ -200,16 +200,16 @@ namespace ElviDor
             lblTitle.TextAlign = ContentAlignment.MiddleCenter;
             lblTitle.Visible = false;
             lblTitle.Click += lblTitle_Click;
-            Panel2.Anchor = AnchorStyles.Top|AnchorStyles.Bottom|AnchorStyles.Left|AnchorStyles.Right;
-            Panel2.Controls.Add(balltitlepanel);
-            Panel2.Controls.Add(QiuLabel);
-            Panel2.Controls.Add(lblSolutionBZ);
-            Panel2.Controls.Add(label3);
-            Panel2.Controls.Add(btnBijiBZ);
-            Panel2.Location = new Point(2, 0);
-            Panel2.Name = "Panel2";
-            Panel2.Size = new Size(804, 33);
-            Panel2.TabIndex = 7;
+            sectionPanel.Anchor = AnchorStyles.Top|AnchorStyles.Bottom|AnchorStyles.Left|AnchorStyles.Right;
+            sectionPanel.Controls.Add(balltitlepanel);
+            sectionPanel.Controls.Add(QiuLabel);
+            sectionPanel.Controls.Add(lblSolutionBZ);
+            sectionPanel.Controls.Add(label3);
+            sectionPanel.Controls.Add(btnBijiBZ);
+            sectionPanel.Location = new Point(2, 0);
+            sectionPanel.Name = "sectionPanel";
+            sectionPanel.Size = new Size(804, 33);
+            sectionPanel.TabIndex = 7;
             balltitlepanel.Controls.Add(btnSaveNumer);
             balltitlepanel.Controls.Add(btnPrintNumber);
             balltitlepanel.Dock = DockStyle.Right;
@@ -364,10 +364,10 @@ namespace ElviDor
             FormClosed += KaoShiUI_FormClosed;
             FormClosing += KaoShiUI_FormClosing;
             panel1.ResumeLayout(false);
-            ((ISupportInitialize)DongBtn).EndInit();
+            ((ISupportInitialize)separatorLine).EndInit();
             panel4.ResumeLayout(false);
             panel2.ResumeLayout(false);
-            Panel2.ResumeLayout(false);
+            sectionPanel.ResumeLayout(false);
             balltitlepanel.ResumeLayout(false);
             contextMenuStrip1.ResumeLayout(false);
             ResumeLayout(false);
@@ -542,7 +542,7 @@ namespace ElviDor
             // once a submission has started, the label reads "交卷".
             if (examBtn.Name == "Btn_PageTitle")
             {
-                Panel2.Visible = false;
+                sectionPanel.Visible = false;
                 panel4.Visible = false;
                 lblTitle.Tag = true;
                 lblTitle.Visible = true;
@@ -551,7 +551,7 @@ namespace ElviDor
                 if (!Comon.Practice && Comon.entryChoice) lblTitle.Text = "交卷";
                 return;
             }
-            Panel2.Visible = true;
+            sectionPanel.Visible = true;
             panel4.Visible = true;
             balltitlepanel.Visible = Comon.Practice;
             lblTitle.Visible = false;
@@ -779,9 +779,7 @@ namespace ElviDor
             // Needs a group row (ParentID -1) of the current type. The answer card opens for the
             // first one found.
             var dataRow = ExamDt.Select("ParentID=-1 and ProblemTypeId=" + ProblemTypeId);
-            DataRow dataRow2 = dataRow[0];
-            string text = dataRow2["ResID"].ToString();
-            var answercard = new Ansparse(text);
+            var answercard = new Ansparse(dataRow[0]["ResID"].ToString());
             answercard.ShowDialog();
             answercard.Dispose();
         }
@@ -791,21 +789,21 @@ namespace ElviDor
             // sid is the digits of the exam number, and number is ProblemTypeId minus 260.
             int index = Convert.ToInt32(StringTest.RemoveNotNumber(Comon.ExamNumber));
             string Url = "http://203.0.113.2:80/examd.htm?insert=1&sid=" + index + "&number=" +
-                         (Convert.ToInt32(ProblemTypeId) - 260) + "&leixing=J440";
+                         (ProblemTypeId - 260) + "&leixing=J440";
             Common.RunIE(Url);
         }
 
         private void btnBijiBZ_Click(object sender, EventArgs e)
         {
             // Uses the first answer entry of the current type. It must exist.
-            TiMuInfo timuInfo = Comon.UserAnswer.Find(para0=>para0.ProblemTypeId == Convert.ToInt32(ProblemTypeId));
-            ( new BijiFrm(timuInfo.ResID.ToString())).ShowDialog();
+            TiMuInfo timuInfo = Comon.UserAnswer.Find(para0=>para0.ProblemTypeId == ProblemTypeId);
+            new BijiFrm(timuInfo.ResID).ShowDialog();
         }
 
         private void btnPrintNumber_Click(object sender, EventArgs e)
         {
-            TiMuInfo timuInfo = Comon.UserAnswer.Find(para0=>para0.ProblemTypeId == Convert.ToInt32(ProblemTypeId));
-            new ProblemSyn(timuInfo.ResID.ToString(), Comon.CurrentCourse.Sign).ShowDialog();
+            TiMuInfo timuInfo = Comon.UserAnswer.Find(para0=>para0.ProblemTypeId == ProblemTypeId);
+            new ProblemSyn(timuInfo.ResID, Comon.CurrentCourse.Sign).ShowDialog();
         }
 
         private void JiaoJuanClick(object sender, HtmlElementEventArgs e)
