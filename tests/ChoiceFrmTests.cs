@@ -112,7 +112,7 @@ public class ChoiceFrmTests : WindowTest
         string noteFor = null;
         object title = null;
 
-        WhenModal<BijiFrm>(DialogResult.OK, notes => noteFor = Field<string>(notes, "ExamID"));
+        WhenModal<BijiFrm>(DialogResult.OK, notes => noteFor = Field<string>(notes, "ResID"));
         Click(choice, "noteClick");
         WhenModal<ProblemSyn>(DialogResult.OK, explanation => title = Field<DataGridView>(explanation, "gridQuestions").Rows[0].Cells[1].Value);
         Click(choice, "answerExplainClick");

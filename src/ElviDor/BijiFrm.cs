@@ -10,9 +10,9 @@ namespace ElviDor
     public partial class BijiFrm : BaseFrm
     {
         /// <summary>
-        /// The notes of this exam ID are loaded on Load; the ID is set once in the constructor.
+        /// The question whose notes are loaded on Load; set once in the constructor.
         /// </summary>
-        private string ExamID;
+        private string ResID;
         string cn;
         bool  IsExsits;
         private System.ComponentModel.IContainer components = null;
@@ -26,7 +26,7 @@ namespace ElviDor
         {
             InitializeComponent();
 
-            ExamID = bianhao;
+            ResID = bianhao;
             // Marks this window to close plainly through BaseFrm's close state.
             isCloseFrm = StateOfFormClose.Close;
 
@@ -42,11 +42,11 @@ namespace ElviDor
         {
             if (IsExsits)
             {
-                new JFT_Note().Update(ExamID, txtNotes.Text);
+                new JFT_Note().Update(ResID, txtNotes.Text);
             }
             else
             {
-                new JFT_Note().Add(ExamID, txtNotes.Text);
+                new JFT_Note().Add(ResID, txtNotes.Text);
                 IsExsits = true;
             }
         }
@@ -56,10 +56,10 @@ namespace ElviDor
 
             // Exsits is checked first so GetModel is only called when a saved note exists;
             // otherwise the box stays empty.
-            IsExsits = new JFT_Note().Exsits(ExamID);
+            IsExsits = new JFT_Note().Exsits(ResID);
             if (IsExsits)
             {
-                txtNotes.Text = new JFT_Note().GetModel(ExamID).Notes;
+                txtNotes.Text = new JFT_Note().GetModel(ResID).Notes;
             }
         }
 

@@ -70,7 +70,7 @@ namespace ElviDor
                 BtnCard card = new BtnCard();
                 card.Location = new Point(i, j);
                 card.SetText = (m + 1).ToString();
-                card.Tag = lstTemp[m].ResID.ToString();
+                card.Tag = lstTemp[m].ResID;
                 card.btnClick += CardClick;                
                 this.cardPanel.Controls.Add(card);
                 i = i + 36;
@@ -455,8 +455,7 @@ namespace ElviDor
         /// <param name="e">事件</param>
         private void submitClick(object sender, EventArgs e)
         {
-            ProgressFrm frmProgress = new ProgressFrm(1);            
-            frmProgress.ShowDialog();
+            new ProgressFrm(1).ShowDialog();
         }
         /// <summary>
         /// 显示答案分析事件方法
@@ -497,7 +496,7 @@ namespace ElviDor
         {
             //生成新的JFT_Record数据
             JFT_Record model = new SystemHelpLibrary.BLL.JFT_Record().GetModelByIdAndExamNumber(ResId, Comon.ExamNumber);
-            JFT_Record recordModel = new JFT_Record();
+            JFT_Record recordModel;
             if (model != null)//查看test中是否已经有此题的训练记录
             {
                 //如果有直接赋值过去，然后根据对错修改数据
@@ -576,7 +575,7 @@ namespace ElviDor
             //判断test库中是否已经记录了此试题
             JFT_Memory model = new SystemHelpLibrary.BLL.JFT_Memory().GetModel(ResId);
             //准备对应的试题记录数据
-            JFT_Memory memoryModel = new JFT_Memory();
+            JFT_Memory memoryModel;
             if (model != null)
             {
                 memoryModel = listMemory.Find(e => e.ResId.ToString() == ResId);

@@ -67,7 +67,7 @@ namespace ElviDor
             // picbtn_login
             // 
             this.picbtn_login.Cursor = Cursors.Hand;
-            this.picbtn_login.Image = (Image)Properties.Resources.BtnLoginOriginbit;
+            this.picbtn_login.Image = Properties.Resources.BtnLoginOriginbit;
             this.picbtn_login.Location = new Point(7, 84);
             this.picbtn_login.Name = "picbtn_login";
             this.picbtn_login.Size = new Size(140, 47);
@@ -104,7 +104,7 @@ namespace ElviDor
             this.picbtn_sign_exited.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.picbtn_sign_exited.BackColor = Color.Transparent;
             this.picbtn_sign_exited.Cursor = Cursors.Hand;
-            this.picbtn_sign_exited.Image = (Image)Properties.Resources.BtnExitBit;
+            this.picbtn_sign_exited.Image = Properties.Resources.BtnExitBit;
             this.picbtn_sign_exited.Location = new Point(955, 5);
             this.picbtn_sign_exited.Name = "picbtn_sign_exited";
             this.picbtn_sign_exited.Size = new Size(140, 47);
@@ -119,7 +119,7 @@ namespace ElviDor
             // 
             this.picLogo.BackColor = Color.Transparent;
             this.picLogo.Cursor = Cursors.Hand;
-            this.picLogo.Image = (Image)Properties.Resources.LogoBit;
+            this.picLogo.Image = Properties.Resources.LogoBit;
             this.picLogo.Location = new Point(0, 0);
             this.picLogo.Name = "picLogo";
             this.picLogo.Size = new Size(270, 67);
@@ -132,7 +132,7 @@ namespace ElviDor
             // 
             // pnnLogin
             // 
-            this.pnnLogin.BackgroundImage = (Image)Properties.Resources.LoginPanelBit;
+            this.pnnLogin.BackgroundImage = Properties.Resources.LoginPanelBit;
             this.pnnLogin.Controls.Add(this.pnlSignIn);
             this.pnnLogin.Location = new Point(222, 58);
             this.pnnLogin.Name = "pnnLogin";
@@ -143,7 +143,7 @@ namespace ElviDor
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = (Image)Properties.Resources.LoginBackBit;
+            this.BackgroundImage = Properties.Resources.LoginBackBit;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(1105, 606);
             this.Controls.Add(this.pnnLogin);
@@ -297,22 +297,22 @@ namespace ElviDor
         private void picbtn_sign_exited_MouseDown(object sender, MouseEventArgs e)
         {
             // The pressed image is restored on MouseUp.
-            picbtn_sign_exited.Image = (Image)Properties.Resources.BtnExitHieghtbit;
+            picbtn_sign_exited.Image = Properties.Resources.BtnExitHieghtbit;
         }
 
         private void picbtn_sign_exited_MouseUp(object sender, MouseEventArgs e)
         {
-            picbtn_sign_exited.Image = (Image)Properties.Resources.BtnExitBit;
+            picbtn_sign_exited.Image = Properties.Resources.BtnExitBit;
         }
 
         private void picbtn_login_MouseDown(object sender, MouseEventArgs e)
         {
-            picbtn_login.Image = (Image)Properties.Resources.BtnLoginOffsetbit;
+            picbtn_login.Image = Properties.Resources.BtnLoginOffsetbit;
         }
 
         private void picbtn_login_MouseUp(object sender, MouseEventArgs e)
         {
-            picbtn_login.Image = (Image)Properties.Resources.BtnLoginOriginbit;
+            picbtn_login.Image = Properties.Resources.BtnLoginOriginbit;
         }
         #endregion
 
