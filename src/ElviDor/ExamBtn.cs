@@ -44,7 +44,7 @@ namespace ElviDor
             InitializeComponent();
         }
 
-        private void picKaoShi_Click(object sender, EventArgs e)
+        private void ExamBtn_Click(object sender, EventArgs e)
         {
             // Having no subscriber is allowed, and then a click does nothing.
             if (BtnClick != null)
@@ -77,7 +77,7 @@ namespace ElviDor
             this.lblContext.TabIndex = 1;
             this.lblContext.Text = "";
             this.lblContext.TextAlign = ContentAlignment.MiddleCenter;
-            this.lblContext.Click += new EventHandler(this.picKaoShi_Click);
+            this.lblContext.Click += new EventHandler(this.ExamBtn_Click);
             // picIcon
             this.picIcon.Cursor = Cursors.Hand;
             this.picIcon.Image = Properties.Resources.ExamBtnIcon;
@@ -87,7 +87,7 @@ namespace ElviDor
             this.picIcon.SizeMode = PictureBoxSizeMode.AutoSize;
             this.picIcon.TabIndex = 0;
             this.picIcon.TabStop = false;
-            this.picIcon.Click += new EventHandler(this.picKaoShi_Click);
+            this.picIcon.Click += new EventHandler(this.ExamBtn_Click);
             // ExamBtn
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -96,7 +96,7 @@ namespace ElviDor
             this.Controls.Add(this.picIcon);
             this.Name = "ExamBtn";
             this.Size = new Size(100, 85);
-            this.Click += new EventHandler(this.picKaoShi_Click);
+            this.Click += new EventHandler(this.ExamBtn_Click);
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

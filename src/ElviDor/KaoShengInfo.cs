@@ -77,10 +77,10 @@ namespace ElviDor
 
         private void FrmKaoShengInfo_Load(object sender, EventArgs e)
         {
-            OnLoadClick();
+            setFormStyle();
         }
         //打开窗体时自动执行
-        private void OnLoadClick()
+        private void setFormStyle()
         {
             this.Location = new Point(0, 0);//窗体左上角和屏幕左上角重合
             // The form fills the working area, which leaves out the taskbar.
